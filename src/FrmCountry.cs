@@ -32,7 +32,7 @@ namespace UI
             try
             {
                 ClientPublic.DGviewSave.InitDGViewXtra(gdvwCountry);
-                Refresh();
+                btnRefresh_ItemClick(null, null);
                 // mIsUpdate keeps the visibility the update button had in the designer. After load
                 // the button is always hidden.
                 this.mIsUpdate = btnUpdate.Visibility;
@@ -227,6 +227,10 @@ namespace UI
 
                 this.ActiveDataSet = this.dataSetCIQCountry1;
                 this.ActiveBindSource = bdsCountry;
+                DataSet ds = Select<string>(null);
+                ds.Tables[0].TableName = "T_baseCIQ_Country";
+                this.dataSetCIQCountry1.Clear();
+                this.dataSetCIQCountry1.Merge(ds);
             }
             catch (Exception ex)
             {
@@ -236,6 +240,22 @@ namespace UI
             {
                 this.Cursor = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// 查询国家档案
+        /// </summary>
+        protected override DataSet OnSelect<T>(T selectParam)
+        {
+            return new WebClient.WebClientPublic().GetDataSetbysql("SELECT * FROM T_baseCIQ_Country ORDER BY Country_Code");
+        }
+
+        /// <summary>
+        /// 保存国家档案的改动
+        /// </summary>
+        protected override DataSet OnSave(DataSet dsChanged)
+        {
+            return (DataSet)new WebClient.WebClientPublic().WebServiceCommonMethod(typeof(DAL.DALCIQCountry), "UpdateCIQCountry", new object[] { dsChanged });
         }
         #endregion
 

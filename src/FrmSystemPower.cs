@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using MODEL;
+using UI.MODEL;
 using UI.ClientPublic;
 using UI.WebClient;
 

@@ -1,6 +1,6 @@
 using System.Configuration;
 
-namespace UI
+namespace UI.WebClient
 {
     public class WebPath
     {

@@ -1,5 +1,5 @@
 using System.Data;
-using MODEL; 
+using UI.MODEL; 
 using DAL;
 
 namespace UI.WebClient
