@@ -1,5 +1,7 @@
-using System.Configuration;
+using System;
 using System.Data;
+using System.Linq;
+using System.Xml.Linq;
 using MySqlConnector;
 
 namespace UI.Tests
@@ -7,9 +9,14 @@ namespace UI.Tests
     /// <summary>Reads the test database directly (the connection the DAL uses), to check what the screens saved.</summary>
     public static class Db
     {
+        /// <summary>Read from the config file itself: under Mono the first SOAP call swaps the configuration
+        /// system for System.Web's, after which ConfigurationManager no longer lists the file's connection strings.</summary>
+        static readonly string connectionString = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+            .Descendants("connectionStrings").Elements("add").First(e => (string)e.Attribute("name") == "dbo").Attribute("connectionString").Value;
+
         static MySqlConnection Open()
         {
-            MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["dbo"].ConnectionString);
+            MySqlConnection con = new MySqlConnection(connectionString);
             con.Open();
             return con;
         }
