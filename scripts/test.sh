@@ -6,4 +6,10 @@ cd "$ROOT"
 dotnet build UI.slnx -nologo -v q
 RESET_DB=1 source scripts/services.sh
 RUNNER="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -path '*net472*' -name xunit.console.exe | head -1)"
-mono "$RUNNER" tests/UI.Tests/bin/Debug/UI.Tests.dll -parallel none "$@"
+rc=0
+mono "$RUNNER" tests/UI.Tests/bin/Debug/UI.Tests.dll -parallel none "$@" | tee .run/tests.log || rc=$?
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' .run/tests.log |
+    while read total errors failed skipped; do
+        echo "xunit: $((total - errors - failed - skipped)) passed, $((errors + failed)) failed, $skipped skipped"
+    done
+exit $rc
