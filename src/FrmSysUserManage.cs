@@ -280,6 +280,7 @@ namespace UI
         {
            
             bdsceUsers.AddNew();
+            bdsceUsers.EndEdit(); // commit the new row now: Mono raises CurrentChanged when it is committed, which at save would reload the check boxes from it
             for (int i = 0; i < checkedListBoxControl1.ItemCount; i++)
             {
                 checkedListBoxControl1.SetItemChecked(i, false);

@@ -944,7 +944,7 @@ namespace UI
             DataRow dr = dstAddUserFormPower.T_sysUserFormPower.NewRow();
             dr["User_Name"] = strUserName;
             dr["Form_Code"] = strTag;
-            string[] strList = strText.Split('—');
+            string[] strList = (strText ?? "").Split('—'); // strText is null for the "no permission" row
             if (strList.Length >= 2)
             {
                 dr["Form_Name"] = strList[1];
@@ -1282,7 +1282,7 @@ namespace UI
                     //获取勾选的权限列表
                     pdSystemPower = GetCheckPopedom(strUserName);
 
-                    if (pdSystemPower == null || pdSystemPower.T_sysUserFormPower.Rows.Count < 1)
+                    if (pdSystemPower == null || pdSystemPower.T_sysUserFormPower.Rows.Count < 1 || pdSystemPower.T_sysUserFormPower.Rows[0].IsNull("Form_Code")) // the "no permission" row only
                     {
                         MessageBox.Show("请先勾选权限。");
                         return;
