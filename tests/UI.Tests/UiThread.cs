@@ -42,7 +42,9 @@ namespace UI.Tests
                 timer.Tick += delegate { AnswerMessageBoxes(); };
                 timer.Start();
                 form.Load += delegate { host = form; ready.Set(); };
-                Application.Run(form);
+                form.Show();
+                // Program.Main's own Application.Run, nested in this loop, ends it when FrmMain closes: run it again.
+                while (true) Application.Run();
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
