@@ -309,7 +309,7 @@ namespace UI.BaseService {
         
         /// <remarks/>
         public BaseService() {
-            this.Url = "http://127.0.0.1:8642/BaseService.asmx";
+            this.Url = UI.WebClient.WebPath.ServerPath;
         }
         
         /// <remarks/>
