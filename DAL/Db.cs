@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
+using System.Xml.Linq;
 
 namespace DAL
 {
@@ -21,11 +23,18 @@ namespace DAL
             {
                 if (factory == null)
                 {
-                    ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["dbo"];
+                    // Read from the configuration file itself: under Mono the web service proxy (System.Web)
+                    // swaps ConfigurationManager's system for ASP.NET's, which sees neither this file's
+                    // connection strings nor its DbProviderFactories.
+                    XDocument config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                    XElement settings = config.Descendants("connectionStrings").Elements("add").FirstOrDefault(e => (string)e.Attribute("name") == "dbo");
                     if (settings == null)
                         throw new ConfigurationErrorsException("The connection string \"dbo\" is missing from the configuration.");
-                    connectionString = settings.ConnectionString;
-                    factory = DbProviderFactories.GetFactory(settings.ProviderName);
+                    connectionString = (string)settings.Attribute("connectionString");
+                    string providerName = (string)settings.Attribute("providerName");
+                    XElement provider = config.Descendants("DbProviderFactories").Elements("add").FirstOrDefault(e => (string)e.Attribute("invariant") == providerName);
+                    factory = provider == null ? DbProviderFactories.GetFactory(providerName)
+                        : (DbProviderFactory)Type.GetType((string)provider.Attribute("type"), true).GetField("Instance").GetValue(null);
                 }
                 return factory;
             }

@@ -105,7 +105,7 @@ namespace UI.ClientPublic
 				// "C:\out\Sales.xls" gives "Sales"; this becomes the sheet title. If the user
 				// types a name without ".xls" and the dialog does not append it, the last four
 				// characters of the name are cut instead.
-				fileDilte = sotfile.FileName.Substring (sotfile.FileName.LastIndexOf(@"\")+1,sotfile.FileName.Length-(sotfile.FileName.LastIndexOf(@"\")+5));
+				fileDilte = sotfile.FileName.Substring (sotfile.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1,sotfile.FileName.Length-(sotfile.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+5));
 				return	ExcelManager.DialogToExcelZN(dataGridView , datable,fileDilte,sotfile.FileName);
 			}
             else return "";
@@ -546,9 +546,7 @@ namespace UI.ClientPublic
 						foreach(DataRow rowsub2 in rowsSublist2)
 						{
 							rowIndex=rowIndex+1;
-							// Second-level data restarts at column 3, so it sits one column left
-							// of its own header row; headers and values do not line up.
-							colIndex=2;
+							colIndex=3;
 							foreach(DevExpress.XtraGrid.Columns.GridColumn colHeader in dataGridViewSublist2.Columns)
 							{
 								if(!colHeader.Visible)continue;
