@@ -4,6 +4,7 @@ set -euo pipefail
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
 dotnet build UI.slnx -nologo -v q
+pkill -f SoftBaseWebService.exe && sleep 1 || true   # the server stand-in hosts the DAL just built
 RESET_DB=1 source scripts/services.sh
 RUNNER="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -path '*net472*' -name xunit.console.exe | head -1)"
 rc=0
