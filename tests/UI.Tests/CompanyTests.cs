@@ -13,19 +13,9 @@ namespace UI.Tests
 {
     public class CompanyTests
     {
-        static FrmSysUse_Company Open()
-        {
-            return UiThread.Run(() =>
-            {
-                FrmMain main = new FrmMain();
-                main.Show();
-                return (FrmSysUse_Company)main.OpenForm(typeof(FrmSysUse_Company));
-            });
-        }
-
         static void Press(Form frm, string button)
         {
-            UiThread.Run(() => Assert.True(UiThread.Field<BarButtonItem>(frm, button).PerformClick(), button + " is not enabled"));
+            Assert.True(UiThread.Press(frm, button), button + " is not enabled");
         }
 
         static TextEdit Edit(Form frm, string name)
@@ -66,7 +56,7 @@ namespace UI.Tests
             Db.Exec("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code='TQA'");
             CommonData.UserName = "tester";
             UiThread.Answer = DialogResult.Yes;
-            FrmSysUse_Company frm = Open();
+            FrmSysUse_Company frm = UiThread.Open<FrmSysUse_Company>();
             string[] parents = UiThread.Field<DataSet>(frm, "dataSetSysUse_Company1").Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["Parent_Company_Code"]).ToArray();
             Assert.Equal(parents.OrderBy(p => p, System.StringComparer.Ordinal), parents);
             UiThread.TakeMessages();
@@ -107,7 +97,7 @@ namespace UI.Tests
         public void BadInputIsRefused()
         {
             long count = (long)Db.Scalar("SELECT COUNT(*) FROM T_sysUseCompany_Child");
-            FrmSysUse_Company frm = Open();
+            FrmSysUse_Company frm = UiThread.Open<FrmSysUse_Company>();
             UiThread.TakeMessages();
             Press(frm, "btnAdd");
 
@@ -133,7 +123,7 @@ namespace UI.Tests
         [Fact]
         public void GridLayoutIsRestoredOnTheNextOpen()
         {
-            FrmSysUse_Company frm = Open();
+            FrmSysUse_Company frm = UiThread.Open<FrmSysUse_Company>();
             UiThread.Run(() =>
             {
                 UiThread.Field<GridColumn>(frm, "colRegister_Code").Visible = false;
@@ -148,7 +138,7 @@ namespace UI.Tests
             try
             {
                 Assert.True(File.Exists(file));
-                frm = Open();
+                frm = UiThread.Open<FrmSysUse_Company>();
                 Assert.False(UiThread.Run(() => UiThread.Field<GridColumn>(frm, "colRegister_Code").Visible));
                 Assert.Equal(222, UiThread.Run(() => UiThread.Field<GridColumn>(frm, "colCompany_Name_CH").Width));
                 UiThread.Run(() => frm.Close());

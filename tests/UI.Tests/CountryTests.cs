@@ -9,19 +9,9 @@ namespace UI.Tests
 {
     public class CountryTests
     {
-        static FrmCountry Open()
-        {
-            return UiThread.Run(() =>
-            {
-                FrmMain main = new FrmMain();
-                main.Show();
-                return (FrmCountry)main.OpenForm(typeof(FrmCountry));
-            });
-        }
-
         static void Press(FrmCountry frm, string button)
         {
-            UiThread.Run(() => Assert.True(UiThread.Field<BarButtonItem>(frm, button).PerformClick(), button + " is not enabled"));
+            Assert.True(UiThread.Press(frm, button), button + " is not enabled");
         }
 
         /// <summary>FrmCountry_Load hides btnUpdate on purpose, so the edit runs through its handler.</summary>
@@ -60,7 +50,7 @@ namespace UI.Tests
         {
             Db.Exec("DELETE FROM T_baseCIQ_Country WHERE Country_Code='ZZT'");
             UiThread.Answer = System.Windows.Forms.DialogResult.Yes;
-            FrmCountry frm = Open();
+            FrmCountry frm = UiThread.Open<FrmCountry>();
             Assert.True(UiThread.Field<DataSet>(frm, "dataSetCIQCountry1").Tables[0].Rows.Count > 0);
             UiThread.TakeMessages();
 
@@ -71,7 +61,7 @@ namespace UI.Tests
             Assert.Equal("测试国", NameInDb("ZZT"));
             UiThread.Run(() => frm.Close());
 
-            frm = Open();
+            frm = UiThread.Open<FrmCountry>();
             Assert.Contains(UiThread.Field<DataSet>(frm, "dataSetCIQCountry1").Tables[0].Rows.Cast<DataRow>(), r => (string)r["Country_Code"] == "ZZT");
             Focus(frm, "ZZT");
             Edit(frm);
@@ -99,7 +89,7 @@ namespace UI.Tests
         {
             string existing = (string)Db.Scalar("SELECT MIN(Country_Code) FROM T_baseCIQ_Country");
             long count = (long)Db.Scalar("SELECT COUNT(*) FROM T_baseCIQ_Country");
-            FrmCountry frm = Open();
+            FrmCountry frm = UiThread.Open<FrmCountry>();
             UiThread.TakeMessages();
 
             Press(frm, "btnAdd");

@@ -37,14 +37,7 @@ namespace UI.Tests
             UiThread.Answer = DialogResult.Yes;
         }
 
-        static FrmSystemPower Open()
-        {
-            return UiThread.Run(() => (FrmSystemPower)new FrmMain().OpenForm(typeof(FrmSystemPower)));
-        }
-
         static T F<T>(Form frm, string name) { return UiThread.Field<T>(frm, name); }
-
-        static bool Click(Form frm, string button) { return UiThread.Run(() => F<BarButtonItem>(frm, button).PerformClick()); }
 
         /// <summary>Queries users by name, department and company; returns the names shown.</summary>
         static string[] Query(Form frm, string name, string dept, string company)
@@ -108,7 +101,7 @@ namespace UI.Tests
         [Fact]
         public void SavedPermissionsShowAgainAfterReopening()
         {
-            FrmSystemPower frm = Open();
+            FrmSystemPower frm = UiThread.Open<FrmSystemPower>();
             Assert.Equal("系统管理,基础资料", UiThread.Run(() => string.Join(",", F<TreeView>(frm, "tvwUserManage").Nodes.Cast<TreeNode>().Select(n => n.Text))));
             Assert.Equal("用户管理-新增,用户管理-删除", UiThread.Run(() => string.Join(",", Node(frm, "用户管理").Nodes.Cast<TreeNode>().Select(n => n.Text))));
             Assert.Single(F<DataSet>(frm, "dataSetSystemPower").Tables["T_sysUserManage"].Select("User_Name = 'admin'"));
@@ -121,18 +114,18 @@ namespace UI.Tests
             Assert.Equal("", Checked(frm));
             Check(frm, "国家维护-新增");
             Assert.Equal("基础资料,国家维护,国家维护-新增", Checked(frm));
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { Confirm, "操作成功！" }, UiThread.TakeMessages());
             Assert.Equal("B020101,F02,F0201", Powers("t_sp_a"));
 
             UiThread.Run(() => F<GridView>(frm, "dgvwUserInfo").Columns.ColumnByFieldName("User_Name").Width = 133);
-            Assert.True(Click(frm, "btnWebSave"));
-            Assert.True(Click(frm, "btnRefresh"));
+            Assert.True(UiThread.Press(frm, "btnWebSave"));
+            Assert.True(UiThread.Press(frm, "btnRefresh"));
             Assert.Single(F<DataSet>(frm, "dataSetSystemPower").Tables["T_sysUserManage"].Select("User_Name = 'admin'"));
             Assert.Equal(12, UiThread.Run(() => Nodes(F<TreeView>(frm, "tvwUserManage").Nodes).Count()));
             UiThread.Run(() => frm.Close());
 
-            frm = Open();
+            frm = UiThread.Open<FrmSystemPower>();
             Assert.Equal(133, UiThread.Run(() => F<GridView>(frm, "dgvwUserInfo").Columns.ColumnByFieldName("User_Name").Width));
             DoubleClick(frm, "t_sp_a");
             Assert.Equal("基础资料,国家维护,国家维护-新增", Checked(frm));
@@ -149,10 +142,10 @@ namespace UI.Tests
         {
             foreach (string code in new[] { "F02", "F0201" })
                 Db.Exec("INSERT INTO T_sysUserFormPower (User_Name, Form_Code, Form_Name) SELECT 't_sp_a', Form_Code, Form_Name FROM T_sysFormPower WHERE Form_Code = @p0", code);
-            FrmSystemPower frm = Open();
+            FrmSystemPower frm = UiThread.Open<FrmSystemPower>();
             Assert.Equal(new[] { "t_sp_a", "t_sp_b" }, Query(frm, "t_sp_", "", ""));
-            Assert.True(Click(frm, "btnSave"));
-            Assert.True(Click(frm, "btn_AddPower"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btn_AddPower"));
             Assert.Equal(new[] { "请选择用户！", ConfirmAdd, "请选择用户！" }, UiThread.TakeMessages());
 
             DoubleClick(frm, "t_sp_a");
@@ -167,25 +160,25 @@ namespace UI.Tests
                 UiThread.Call(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "CheckBox").Index,
                     1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
             });
-            Assert.True(Click(frm, "btn_AddPower"));
+            Assert.True(UiThread.Press(frm, "btn_AddPower"));
             Assert.Equal("B010101,B010102,F01,F0101,F02,F0201", Powers("t_sp_a"));
             Assert.Equal("B010101,B010102,F01,F0101", Powers("t_sp_b"));
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal("B010101,B010102,F01,F0101", Powers("t_sp_a"));
             Assert.Equal(new[] { ConfirmAdd, Confirm, "操作成功！" }, UiThread.TakeMessages());
 
             Check(frm, "系统管理");
             Assert.Equal("", Checked(frm));
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { Confirm, "操作成功！" }, UiThread.TakeMessages());
             Assert.Equal("", Powers("t_sp_a") + Powers("t_sp_b"));
-            Assert.True(Click(frm, "btn_AddPower"));
+            Assert.True(UiThread.Press(frm, "btn_AddPower"));
             Assert.Equal(new[] { ConfirmAdd, "请先勾选权限。" }, UiThread.TakeMessages());
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM T_sysUserFormPower WHERE User_Name LIKE 't\\_sp\\_%'"));
 
-            Assert.True(Click(frm, "btn_SelAll"));
+            Assert.True(UiThread.Press(frm, "btn_SelAll"));
             Assert.True(F<DataSet>(frm, "dataSetSystemPower").Tables["T_sysUserManage"].Rows.Cast<DataRow>().All(r => (bool)r["CheckBox"]));
-            Assert.True(Click(frm, "btn_UnSel"));
+            Assert.True(UiThread.Press(frm, "btn_UnSel"));
             Assert.True(F<DataSet>(frm, "dataSetSystemPower").Tables["T_sysUserManage"].Rows.Cast<DataRow>().All(r => !(bool)r["CheckBox"]));
             UiThread.Run(() => frm.Close());
         }
@@ -194,7 +187,7 @@ namespace UI.Tests
         [Fact]
         public void UncheckingFollowsTheTree()
         {
-            FrmSystemPower frm = Open();
+            FrmSystemPower frm = UiThread.Open<FrmSystemPower>();
             Check(frm, "系统管理");
             Assert.Equal(8, Checked(frm).Split(',').Length);
             Check(frm, "用户管理-新增");

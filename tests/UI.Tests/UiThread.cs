@@ -98,6 +98,18 @@ namespace UI.Tests
             }
         }
 
+        /// <summary>Opens a screen through FrmMain.OpenForm, the program's own join.</summary>
+        public static T Open<T>() where T : Form
+        {
+            return Run(() => (T)new FrmMain().OpenForm(typeof(T)));
+        }
+
+        /// <summary>Presses a bar button as a user does; false when it is disabled or hidden.</summary>
+        public static bool Press(Form frm, string button)
+        {
+            return Run(() => Field<DevExpress.XtraBars.BarButtonItem>(frm, button).PerformClick());
+        }
+
         /// <summary>Calls a private handler of a form or control, as its event would.</summary>
         public static object Call(object target, string method, params object[] args)
         {

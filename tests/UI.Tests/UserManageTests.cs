@@ -31,14 +31,7 @@ namespace UI.Tests
             UiThread.Answer = DialogResult.Yes;
         }
 
-        static FrmSysUserManage Open()
-        {
-            return UiThread.Run(() => (FrmSysUserManage)new FrmMain().OpenForm(typeof(FrmSysUserManage)));
-        }
-
         static T F<T>(Form frm, string name) { return UiThread.Field<T>(frm, name); }
-
-        static bool Click(Form frm, string button) { return UiThread.Run(() => F<BarButtonItem>(frm, button).PerformClick()); }
 
         /// <summary>Fills the edit panel of a new user as the user types it.</summary>
         static void Type(Form frm, string userName, string company)
@@ -85,14 +78,14 @@ namespace UI.Tests
         [Fact]
         public void AddFindEditAndDeleteAUser()
         {
-            FrmSysUserManage frm = Open();
+            FrmSysUserManage frm = UiThread.Open<FrmSysUserManage>();
             CheckedListBoxControl stocks = F<CheckedListBoxControl>(frm, "checkedListBoxControl1");
             Assert.Equal("WH01-深圳仓", UiThread.Run(() => stocks.GetItemText(0)));
             Assert.True(F<DataSet>(frm, "dstUseCompanyChild").Tables[0].Rows.Count > 0);
             Assert.True(F<DataSet>(frm, "dataSetSysUserDept1").Tables[0].Rows.Count > 0);
             Assert.Single(F<DataSet>(frm, "dstUsers").Tables["T_sysUserManage"].Select("User_Name = 'admin'"));
 
-            Assert.True(Click(frm, "btnAdd"));
+            Assert.True(UiThread.Press(frm, "btnAdd"));
             Type(frm, User, "SZA");
             PopupContainerEdit area = F<PopupContainerEdit>(frm, "popupCustArea");
             UiThread.Run(() =>
@@ -113,7 +106,7 @@ namespace UI.Tests
                 Assert.Equal(new[] { "WH01-深圳仓", "WH03-广州仓" }, radio.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().Select(i => i.Value));
                 radio.SelectedIndex = 1;
             });
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { "添加成功！" }, UiThread.TakeMessages());
             DataRow row = Row(User);
             Assert.Equal(PublicMethod.Encrypt("pw1"), row["User_Pwd"]);
@@ -123,12 +116,12 @@ namespace UI.Tests
             Assert.Equal("WH03-广州仓", row["StkCodeName"]);
 
             UiThread.Run(() => F<GridView>(frm, "gdvwUserInfo").Columns.ColumnByFieldName("User_Name").Width = 155);
-            Assert.True(Click(frm, "btnSaveWeb"));
+            Assert.True(UiThread.Press(frm, "btnSaveWeb"));
             Assert.Equal(new[] { "网格设置保存成功！" }, UiThread.TakeMessages());
             UiThread.Run(() => frm.Close());
 
             Db.Exec("UPDATE T_sysUserManage SET Change_Pwd_Date = '2000-01-01' WHERE User_Name = @p0", User);
-            frm = Open();
+            frm = UiThread.Open<FrmSysUserManage>();
             Assert.Equal(155, UiThread.Run(() => F<GridView>(frm, "gdvwUserInfo").Columns.ColumnByFieldName("User_Name").Width));
             Assert.Equal(0, Select(frm, User, "无此人", 1));
             Assert.Equal(1, Select(frm, User, "测试", 1));
@@ -136,7 +129,7 @@ namespace UI.Tests
 
             CommonData.UserName = User;
             CommonData.SysIsSalesMan = "Y";
-            Assert.True(Click(frm, "btnUpdate"));
+            Assert.True(UiThread.Press(frm, "btnUpdate"));
             UiThread.Run(() =>
             {
                 F<TextEdit>(frm, "txtPwd").MaskBox.Text = "pw2";
@@ -146,11 +139,11 @@ namespace UI.Tests
                 F<ComboBoxEdit>(frm, "comboBoxEdit1").SelectedIndex = 1;
             });
             UiThread.Answer = DialogResult.No;
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { "禁用该用户会删除该用户的人员关系资料，是否继续？" }, UiThread.TakeMessages());
             Assert.Equal("Y", Row(User)["UserDelState"]);
             UiThread.Answer = DialogResult.Yes;
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { "禁用该用户会删除该用户的人员关系资料，是否继续？", "修改成功" }, UiThread.TakeMessages());
             row = Row(User);
             Assert.Equal("N|N||" + User, row["UserDelState"] + "|" + row["IsSalesMan"] + "|" + row["OperationArea"] + "|" + row["Modifier"]);
@@ -160,7 +153,7 @@ namespace UI.Tests
 
             Assert.Equal(0, Select(frm, User, "", 1));
             Assert.Equal(1, Select(frm, User, "", 2));
-            Assert.True(Click(frm, "btnDelete"));
+            Assert.True(UiThread.Press(frm, "btnDelete"));
             Assert.Equal(new[] { "确定删除吗？", "删除成功！" }, UiThread.TakeMessages());
             Assert.Null(Row(User));
             UiThread.Run(() => frm.Close());
@@ -173,27 +166,27 @@ namespace UI.Tests
         [Fact]
         public void RefusedUsersAreNotSaved()
         {
-            FrmSysUserManage frm = Open();
+            FrmSysUserManage frm = UiThread.Open<FrmSysUserManage>();
             int count = UiThread.Run(() => F<BindingSource>(frm, "bdsceUsers").Count);
-            Assert.True(Click(frm, "btnAdd"));
+            Assert.True(UiThread.Press(frm, "btnAdd"));
 
             Type(frm, "", "SZA");
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { "用户名不能为空！" }, UiThread.TakeMessages());
 
             Type(frm, "t_um_refused", null);
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { "操作公司不能为空！" }, UiThread.TakeMessages());
 
             Type(frm, "t_um_refused", "SZA");
             UiThread.Run(() => F<TextEdit>(frm, "lpedEmployeeCode").MaskBox.Text = "");
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Empty(UiThread.TakeMessages());
             Assert.Equal("用户姓名不能为空", UiThread.Run(() => F<ErrorProvider>(frm, "errProvider").GetError(F<TextEdit>(frm, "lpedEmployeeCode"))));
 
             Type(frm, "t_um_refused", "SZA");
             UiThread.Run(() => F<TextEdit>(frm, "txtUserPwdRe").MaskBox.Text = "other");
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { "两次输入的密码不一致！" }, UiThread.TakeMessages());
 
             Type(frm, "t_um_refused", "SZA");
@@ -209,19 +202,19 @@ namespace UI.Tests
                 F<SimpleButton>(frm, "simpleButton5").PerformClick();
                 Assert.Equal("", area.Text);
             });
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { "销售人员的业务区域不能为空！" }, UiThread.TakeMessages());
             Assert.Null(Row("t_um_refused"));
 
             UiThread.Run(() => F<CheckEdit>(frm, "chkIsSMan").Checked = false);
             Type(frm, "admin", "SZA");
-            Assert.True(Click(frm, "btnSave"));
+            Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Contains("admin", UiThread.TakeMessages().Single());
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM T_sysUserManage WHERE User_Name = 'admin'"));
 
-            Assert.True(Click(frm, "btnCancel"));
+            Assert.True(UiThread.Press(frm, "btnCancel"));
             Assert.Equal(count, UiThread.Run(() => F<BindingSource>(frm, "bdsceUsers").Count));
-            Assert.True(Click(frm, "btnRefresh"));
+            Assert.True(UiThread.Press(frm, "btnRefresh"));
             Assert.Equal(count, UiThread.Run(() => F<BindingSource>(frm, "bdsceUsers").Count));
             Assert.Empty(UiThread.TakeMessages());
             UiThread.Run(() => frm.Close());
@@ -231,7 +224,7 @@ namespace UI.Tests
         [Fact]
         public void WarehousesFollowTheFocusedUser()
         {
-            FrmSysUserManage frm = Open();
+            FrmSysUserManage frm = UiThread.Open<FrmSysUserManage>();
             BindingSource users = F<BindingSource>(frm, "bdsceUsers");
             CheckedListBoxControl stocks = F<CheckedListBoxControl>(frm, "checkedListBoxControl1");
             RadioGroup radio = F<RadioGroup>(frm, "radioGroup1");
