@@ -94,10 +94,10 @@ namespace DevExpress.XtraBars
             ItemClick?.Invoke((object)Manager ?? this, e);
         }
 
-        internal ToolStripItem CreateButton(ImageList images)
+        /// <summary>A button showing the caption only: the image lists hold blank placeholders.</summary>
+        internal ToolStripItem CreateButton()
         {
-            var b = new ToolStripButton { DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, Tag = this };
-            if (images != null && ImageIndex >= 0 && ImageIndex < images.Images.Count) b.Image = images.Images[ImageIndex];
+            var b = new ToolStripButton { DisplayStyle = ToolStripItemDisplayStyle.Text, Tag = this };
             b.Click += delegate { PerformClick(); };
             buttons.Add(b);
             Update();
@@ -167,7 +167,7 @@ namespace DevExpress.XtraBars
                     if (link.Item != null)
                     {
                         link.Item.Manager = this;
-                        ts.Items.Add(link.Item.CreateButton(Images as ImageList));
+                        ts.Items.Add(link.Item.CreateButton());
                     }
                 Control host = FindDock(bar.DockStyle) ?? form;
                 ts.Dock = bar.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : DockStyle.Top;
