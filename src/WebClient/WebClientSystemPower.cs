@@ -21,12 +21,10 @@ namespace UI.WebClient
         /// </summary>
         public DataSet GetSystemBaseInfo()
         {
-            DataSetSystemPower ds = new DataSetSystemPower();
             if (UI.ClientPublic.CommonData.islocal)
-                ds.Merge(new DALSystemPower().GetSystemBaseInfo());
+                return new DALSystemPower().GetSystemBaseInfo();
             else
-                ds.Merge(this.BaseService.GetSystemBaseInfo());
-            return ds;
+                return this.BaseService.GetSystemBaseInfo();
         }
 
         /// <summary>
