@@ -24,7 +24,8 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/8642) 2>/dev/null; then
-    (cd "$ROOT/stubs/SoftBaseWebService/bin/Debug" && nohup mono SoftBaseWebService.exe >"$LOGS/server.log" 2>&1 &)
+    # The subshell's own output goes to the log too, so that no caller's pipe is held open.
+    (cd "$ROOT/stubs/SoftBaseWebService/bin/Debug" && exec nohup mono SoftBaseWebService.exe) >"$LOGS/server.log" 2>&1 </dev/null &
     for i in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/8642) 2>/dev/null && break; sleep 1; done
 fi
 export MONO_IOMAP=all
