@@ -15,11 +15,13 @@ if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -e "USE dbo" >/dev/null 2>&1; then
     mariadb < "$ROOT/db/dbo.sql"
 fi
 
-if [ -z "${DISPLAY:-}" ]; then
+if [ -z "${DISPLAY:-}" ] || ! xdpyinfo >/dev/null 2>&1; then
     export DISPLAY=:99
-    if ! xdpyinfo >/dev/null 2>&1 && [ ! -e /tmp/.X11-unix/X99 ]; then
-        Xvfb :99 -screen 0 1280x1024x24 >"$LOGS/xvfb.log" 2>&1 &
-        sleep 2
+    if ! xdpyinfo >/dev/null 2>&1; then
+        # A display left by an ended session leaves its lock and socket behind: they name no server.
+        pgrep -x Xvfb >/dev/null || rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+        Xvfb :99 -screen 0 1280x1024x24 >"$LOGS/xvfb.log" 2>&1 </dev/null &
+        for i in $(seq 1 30); do xdpyinfo >/dev/null 2>&1 && break; sleep 1; done
     fi
 fi
 
