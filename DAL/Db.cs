@@ -4,7 +4,11 @@ using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Xml.Linq;
+
+// The tests check what was saved through this same database access.
+[assembly: InternalsVisibleTo("UI.Tests")]
 
 namespace DAL
 {

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using UI.ClientPublic;
 using Xunit;
+using Db = DAL.Db;
 
 namespace UI.Tests
 {
@@ -46,14 +47,14 @@ namespace UI.Tests
 
         static DataRow InDb(string child)
         {
-            return Db.Table("SELECT * FROM T_sysUseCompany_Child WHERE Child_Company_Code=@p0", child).Rows.Cast<DataRow>().FirstOrDefault();
+            return Db.Fill(new DataSet(), "t", "SELECT * FROM T_sysUseCompany_Child WHERE Child_Company_Code=@p0", child).Tables[0].Rows.Cast<DataRow>().FirstOrDefault();
         }
 
         /// <summary>The list is ordered by parent; add, focus-to-load, edit, cancel and delete reach the database with the user's name.</summary>
         [Fact]
         public void CompaniesAreListedAddedEditedAndDeleted()
         {
-            Db.Exec("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code='TQA'");
+            Db.Execute("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code='TQA'");
             CommonData.UserName = "tester";
             UiThread.Answer = DialogResult.Yes;
             FrmSysUse_Company frm = UiThread.Open<FrmSysUse_Company>();

@@ -4,6 +4,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using Db = DAL.Db;
 
 namespace UI.Tests
 {
@@ -48,7 +49,7 @@ namespace UI.Tests
         [Fact]
         public void CountriesAreAddedEditedCancelledAndDeleted()
         {
-            Db.Exec("DELETE FROM T_baseCIQ_Country WHERE Country_Code='ZZT'");
+            Db.Execute("DELETE FROM T_baseCIQ_Country WHERE Country_Code='ZZT'");
             UiThread.Answer = System.Windows.Forms.DialogResult.Yes;
             FrmCountry frm = UiThread.Open<FrmCountry>();
             Assert.True(UiThread.Field<DataSet>(frm, "dataSetCIQCountry1").Tables[0].Rows.Count > 0);

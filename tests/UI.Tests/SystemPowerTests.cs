@@ -9,6 +9,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using UI.ClientPublic;
 using Xunit;
+using Db = DAL.Db;
 
 namespace UI.Tests
 {
@@ -24,15 +25,15 @@ namespace UI.Tests
             CommonData.UserName = "tester";
             Dispose();
             foreach (string user in new[] { "t_sp_a", "t_sp_b" })
-                Db.Exec("INSERT INTO T_sysUserManage (User_Name, User_State, UserDelState, Employee_Name, Employee_ByDept, Operation_Company_Code)"
+                Db.Execute("INSERT INTO T_sysUserManage (User_Name, User_State, UserDelState, Employee_Name, Employee_ByDept, Operation_Company_Code)"
                     + " VALUES (@p0, 'Y', 'Y', '测试员', '测试部', 'SZB')", user);
             UiThread.TakeMessages();
         }
 
         public void Dispose()
         {
-            Db.Exec("DELETE FROM T_sysUserFormPower WHERE User_Name LIKE 't\\_sp\\_%'");
-            Db.Exec("DELETE FROM T_sysUserManage WHERE User_Name LIKE 't\\_sp\\_%'");
+            Db.Execute("DELETE FROM T_sysUserFormPower WHERE User_Name LIKE 't\\_sp\\_%'");
+            Db.Execute("DELETE FROM T_sysUserManage WHERE User_Name LIKE 't\\_sp\\_%'");
             File.Delete(Layout);
             UiThread.Answer = DialogResult.Yes;
         }
@@ -90,7 +91,7 @@ namespace UI.Tests
 
         static string Powers(string user)
         {
-            return string.Join(",", Db.Table("SELECT Form_Code FROM T_sysUserFormPower WHERE User_Name = @p0 ORDER BY Form_Code", user)
+            return string.Join(",", Db.Fill(new DataSet(), "t", "SELECT Form_Code FROM T_sysUserFormPower WHERE User_Name = @p0 ORDER BY Form_Code", user).Tables[0]
                 .Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
@@ -141,7 +142,7 @@ namespace UI.Tests
         public void SaveReplacesAndAddKeepsPermissions()
         {
             foreach (string code in new[] { "F02", "F0201" })
-                Db.Exec("INSERT INTO T_sysUserFormPower (User_Name, Form_Code, Form_Name) SELECT 't_sp_a', Form_Code, Form_Name FROM T_sysFormPower WHERE Form_Code = @p0", code);
+                Db.Execute("INSERT INTO T_sysUserFormPower (User_Name, Form_Code, Form_Name) SELECT 't_sp_a', Form_Code, Form_Name FROM T_sysFormPower WHERE Form_Code = @p0", code);
             FrmSystemPower frm = UiThread.Open<FrmSystemPower>();
             Assert.Equal(new[] { "t_sp_a", "t_sp_b" }, Query(frm, "t_sp_", "", ""));
             Assert.True(UiThread.Press(frm, "btnSave"));

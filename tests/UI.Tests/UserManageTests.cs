@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using UI.ClientPublic;
 using Xunit;
+using Db = DAL.Db;
 
 namespace UI.Tests
 {
@@ -26,7 +27,7 @@ namespace UI.Tests
 
         public void Dispose()
         {
-            Db.Exec("DELETE FROM T_sysUserManage WHERE User_Name LIKE 't\\_um\\_%'");
+            Db.Execute("DELETE FROM T_sysUserManage WHERE User_Name LIKE 't\\_um\\_%'");
             File.Delete(Layout);
             UiThread.Answer = DialogResult.Yes;
         }
@@ -66,7 +67,7 @@ namespace UI.Tests
 
         static DataRow Row(string userName)
         {
-            DataTable t = Db.Table("SELECT * FROM T_sysUserManage WHERE User_Name = @p0", userName);
+            DataTable t = Db.Fill(new DataSet(), "t", "SELECT * FROM T_sysUserManage WHERE User_Name = @p0", userName).Tables[0];
             return t.Rows.Count == 0 ? null : t.Rows[0];
         }
 
@@ -120,7 +121,7 @@ namespace UI.Tests
             Assert.Equal(new[] { "网格设置保存成功！" }, UiThread.TakeMessages());
             UiThread.Run(() => frm.Close());
 
-            Db.Exec("UPDATE T_sysUserManage SET Change_Pwd_Date = '2000-01-01' WHERE User_Name = @p0", User);
+            Db.Execute("UPDATE T_sysUserManage SET Change_Pwd_Date = '2000-01-01' WHERE User_Name = @p0", User);
             frm = UiThread.Open<FrmSysUserManage>();
             Assert.Equal(155, UiThread.Run(() => F<GridView>(frm, "gdvwUserInfo").Columns.ColumnByFieldName("User_Name").Width));
             Assert.Equal(0, Select(frm, User, "无此人", 1));

@@ -5,6 +5,7 @@ using UI.ClientPublic;
 using UI.MODEL;
 using UI.WebClient;
 using Xunit;
+using Db = DAL.Db;
 
 namespace UI.Tests
 {
@@ -47,7 +48,7 @@ namespace UI.Tests
             }
             finally
             {
-                Db.Exec("DELETE FROM " + table + " WHERE " + codeColumn + " = @p0", code);
+                Db.Execute("DELETE FROM " + table + " WHERE " + codeColumn + " = @p0", code);
             }
         }
 
@@ -63,7 +64,7 @@ namespace UI.Tests
             }
             finally
             {
-                Db.Exec("DELETE FROM T_baseAttem_Area WHERE Area_Code = @p0", code);
+                Db.Execute("DELETE FROM T_baseAttem_Area WHERE Area_Code = @p0", code);
             }
         }
 
@@ -80,7 +81,7 @@ namespace UI.Tests
             }
             finally
             {
-                Db.Exec("DELETE FROM T_sysUserDept WHERE DeptCode = @p0", code);
+                Db.Execute("DELETE FROM T_sysUserDept WHERE DeptCode = @p0", code);
             }
         }
 
@@ -146,7 +147,7 @@ namespace UI.Tests
             }
             finally
             {
-                Db.Exec("DELETE FROM T_sysUserRelation WHERE User_Name = @p0", user);
+                Db.Execute("DELETE FROM T_sysUserRelation WHERE User_Name = @p0", user);
             }
         }
 
@@ -171,7 +172,7 @@ namespace UI.Tests
             finally
             {
                 CommonData.islocal = false;
-                Db.Exec("DELETE FROM T_baseCurrencyType WHERE Currency_Code = @p0", code);
+                Db.Execute("DELETE FROM T_baseCurrencyType WHERE Currency_Code = @p0", code);
             }
         }
 
@@ -191,7 +192,7 @@ namespace UI.Tests
             }
             finally
             {
-                Db.Exec("DELETE FROM T_baseCurrencyType WHERE Currency_Code = @p0", code);
+                Db.Execute("DELETE FROM T_baseCurrencyType WHERE Currency_Code = @p0", code);
             }
         }
 
@@ -203,7 +204,7 @@ namespace UI.Tests
             try
             {
                 for (int i = 1; i <= 5; i++)
-                    Db.Exec("INSERT INTO T_baseTransVehicleKind (Vehicle_Kind_Code, Vehicle_Kind_Name) VALUES (@p0, @p1)", code + i, "页" + i);
+                    Db.Execute("INSERT INTO T_baseTransVehicleKind (Vehicle_Kind_Code, Vehicle_Kind_Name) VALUES (@p0, @p1)", code + i, "页" + i);
                 Func<int, string[]> page = n => new WebClientPublic().Pagedivide(null, new UI.BaseService.PageClass
                 { TableName = "T_baseTransVehicleKind", sqlwhere = "Vehicle_Kind_Code like '" + code + "%'", OrderColumns = "Vehicle_Kind_Code desc", PageNo = n, pageSize = 2 })
                     .Tables["T_baseTransVehicleKind"].Rows.Cast<DataRow>().Select(r => (string)r["Vehicle_Kind_Name"]).ToArray();
@@ -212,7 +213,7 @@ namespace UI.Tests
             }
             finally
             {
-                Db.Exec("DELETE FROM T_baseTransVehicleKind WHERE Vehicle_Kind_Code like @p0", code + "%");
+                Db.Execute("DELETE FROM T_baseTransVehicleKind WHERE Vehicle_Kind_Code like @p0", code + "%");
             }
         }
 
@@ -236,7 +237,7 @@ namespace UI.Tests
             }
             finally
             {
-                Db.Exec("DELETE FROM T_baseCustBillType WHERE Bill_Type_Code = @p0", code);
+                Db.Execute("DELETE FROM T_baseCustBillType WHERE Bill_Type_Code = @p0", code);
             }
         }
     }
