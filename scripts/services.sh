@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts what the client needs on this machine, each only if it is not running yet:
 # MariaDB (standing in for SQL Server) with database dbo, Xvfb where no display exists, and the
-# SoftBaseWebService server stand-in on 127.0.0.1:8642. Source it: it exports DISPLAY.
+# SoftBaseWebService server stand-in on 127.0.0.1:8642. Source it: it exports DISPLAY, and FONTCONFIG_FILE
+# (scripts/fonts.conf: the forms' Song typeface as Mono's default font).
 #   RESET_DB=1  reloads db/dbo.sql (schema and seed rows) even when database dbo exists.
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 LOGS="$ROOT/.run"
@@ -31,3 +32,4 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/8642) 2>/dev/null; then
     for i in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/8642) 2>/dev/null && break; sleep 1; done
 fi
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$ROOT/scripts/fonts.conf"

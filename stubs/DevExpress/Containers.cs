@@ -25,10 +25,17 @@ namespace DevExpress.XtraEditors
         void ISupportInitialize.EndInit() { }
     }
 
-    /// <summary>A GroupBox showing Text as its caption.</summary>
+    /// <summary>A GroupBox showing Text as its caption; with BorderStyle NoBorder it draws no caption and no frame, and its content takes the whole control.</summary>
     public class GroupControl : GroupBox, ISupportInitialize
     {
-        public BorderStyles BorderStyle { get; set; }
+        BorderStyles borderStyle;
+
+        public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; PerformLayout(); Invalidate(); } }
+
+        public override Rectangle DisplayRectangle { get { return borderStyle == BorderStyles.NoBorder ? ClientRectangle : base.DisplayRectangle; } }
+
+        protected override void OnPaint(PaintEventArgs e) { if (borderStyle != BorderStyles.NoBorder) base.OnPaint(e); }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
