@@ -18,7 +18,8 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// Base of the editors. EditValue is bindable (EditValueChanged); every change of EditValue, from code or
     /// from the user, is written at once to the data bindings on "EditValue" or "Text" whose source value
-    /// differs, so the bound row holds it before BindingSource.EndEdit.
+    /// differs, so the bound row holds it before BindingSource.EndEdit; text that only partly matches a RegEx
+    /// mask is not written.
     /// </summary>
     public class BaseEdit : Control
     {
@@ -73,6 +74,9 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows EditValue in the inner control.</summary>
         protected virtual void UpdateDisplay() { }
 
+        /// <summary>Whether the value may be written to the bindings.</summary>
+        internal virtual bool CanPost { get { return true; } }
+
         internal virtual void OnPropertiesChanged() { UpdateDisplay(); }
 
         /// <summary>Raises TextChanged when the shown text differs from the last one raised.</summary>
@@ -86,7 +90,7 @@ namespace DevExpress.XtraEditors
 
         void WriteBindings()
         {
-            if (writing) return;
+            if (writing || !CanPost) return;
             writing = true;
             try
             {
@@ -239,6 +243,11 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             box.Focus();
         }
+
+        /// <summary>A RegEx mask keeps the focus in the editor while its text is neither empty nor a whole match.</summary>
+        protected override void OnValidating(CancelEventArgs e) { if (!Properties.Mask.IsComplete(Text)) e.Cancel = true; }
+
+        internal override bool CanPost { get { return Properties.Mask.IsComplete(Text); } }
 
         /// <summary>Adds the drop-down button on the right.</summary>
         protected void AddDropButton(Action onClick)

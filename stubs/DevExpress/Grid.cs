@@ -140,6 +140,7 @@ namespace DevExpress.XtraGrid
                     c.DataPropertyName = spec.Field;
                     c.HeaderText = spec.Caption;
                     c.Width = Math.Max(spec.Width, 5);
+                    c.FillWeight = Math.Max(spec.Width, 1);
                     // Check cells are toggled by the binder itself (the same on Mono and .NET), not edited in place.
                     c.ReadOnly = spec.ReadOnly || spec.Check;
                     c.SortMode = DataGridViewColumnSortMode.NotSortable;

@@ -29,6 +29,13 @@ namespace DevExpress.XtraEditors.Mask
             if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask) || string.IsNullOrEmpty(text)) return true;
             return RegexPrefix.IsViablePrefix(EditMask, text);
         }
+
+        /// <summary>True unless a RegEx mask's text is neither empty nor a whole match of the expression.</summary>
+        public bool IsComplete(string text)
+        {
+            if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask) || string.IsNullOrEmpty(text)) return true;
+            return Regex.IsMatch(text, "^(?:" + EditMask + ")$");
+        }
     }
 
     /// <summary>Prefix matching for simple regular expressions: atoms ([class], \d \w \s, ., literals) with quantifiers.</summary>

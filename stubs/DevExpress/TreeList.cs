@@ -75,8 +75,10 @@ namespace DevExpress.XtraTreeList
 
         internal void ColumnsChanged() { binder.Rebuild(); }
 
+        /// <summary>The visible columns fill the width in proportion to their Width (OptionsView.AutoWidth).</summary>
         List<ColumnSpec> BuildColumns()
         {
+            binder.Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             return Columns.Select((c, i) => new { c, i }).Where(x => x.c.Visible).OrderBy(x => x.c.VisibleIndex).ThenBy(x => x.i)
                 .Select(x => new ColumnSpec { Tag = x.c, Field = x.c.FieldName, Caption = string.IsNullOrEmpty(x.c.Caption) ? x.c.FieldName : x.c.Caption, Width = x.c.Width, ReadOnly = true })
                 .ToList();

@@ -120,6 +120,35 @@ namespace UI.Tests
             UiThread.Run(() => frm.Close());
         }
 
+        /// <summary>A code typed only in part keeps the focus in its field and is not saved; a whole code is.</summary>
+        [Fact]
+        public void APartlyTypedCodeCannotBeLeft()
+        {
+            Db.Execute("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code IN ('TQ','TQC')");
+            FrmSysUse_Company frm = UiThread.Open<FrmSysUse_Company>();
+            UiThread.TakeMessages();
+            Press(frm, "btnAdd");
+            Type(frm, null, "SZX", "测试");
+            TextEdit child = Edit(frm, "txtChild_Company_Code");
+            UiThread.Run(() => { child.Focus(); child.MaskBox.Text = "TQ"; Edit(frm, "txtCompany_Name_CH").Focus(); });
+            Assert.True(UiThread.Run(() => child.ContainsFocus));
+            Press(frm, "btnSave");
+            UiThread.TakeMessages();
+            Assert.Null(InDb("TQ"));
+
+            UiThread.Run(() => { child.MaskBox.Text = ""; Edit(frm, "txtCompany_Name_CH").Focus(); });
+            Assert.False(UiThread.Run(() => child.ContainsFocus));
+            Press(frm, "btnSave");
+            Assert.Equal("不允许为空!", UiThread.Run(() => UiThread.Field<ErrorProvider>(frm, "error").GetError(child)));
+
+            UiThread.Run(() => child.MaskBox.Text = "TQC");
+            Press(frm, "btnSave");
+            Assert.Equal(new[] { "新增成功！" }, UiThread.TakeMessages());
+            Assert.NotNull(InDb("TQC"));
+            Db.Execute("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code='TQC'");
+            UiThread.Run(() => frm.Close());
+        }
+
         /// <summary>"Save grid settings" keeps the view's layout, and the screen applies it the next time it opens.</summary>
         [Fact]
         public void GridLayoutIsRestoredOnTheNextOpen()
