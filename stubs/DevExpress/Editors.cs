@@ -245,7 +245,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>A RegEx mask keeps the focus in the editor while its text is neither empty nor a whole match.</summary>
-        protected override void OnValidating(CancelEventArgs e) { if (!Properties.Mask.IsComplete(Text)) e.Cancel = true; }
+        protected override void OnValidating(CancelEventArgs e) { if (!CanPost) e.Cancel = true; }
 
         internal override bool CanPost { get { return Properties.Mask.IsComplete(Text); } }
 

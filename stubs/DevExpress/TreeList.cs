@@ -56,6 +56,8 @@ namespace DevExpress.XtraTreeList
             Columns = new TreeListColumnCollection(this);
             binder = new GridBinder(this, BuildColumns);
             binder.Grid.ReadOnly = true;
+            // The visible columns fill the width in proportion to their Width (OptionsView.AutoWidth).
+            binder.Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             binder.Grid.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };
         }
 
@@ -75,10 +77,8 @@ namespace DevExpress.XtraTreeList
 
         internal void ColumnsChanged() { binder.Rebuild(); }
 
-        /// <summary>The visible columns fill the width in proportion to their Width (OptionsView.AutoWidth).</summary>
         List<ColumnSpec> BuildColumns()
         {
-            binder.Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             return Columns.Select((c, i) => new { c, i }).Where(x => x.c.Visible).OrderBy(x => x.c.VisibleIndex).ThenBy(x => x.i)
                 .Select(x => new ColumnSpec { Tag = x.c, Field = x.c.FieldName, Caption = string.IsNullOrEmpty(x.c.Caption) ? x.c.FieldName : x.c.Caption, Width = x.c.Width, ReadOnly = true })
                 .ToList();
