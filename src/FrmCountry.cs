@@ -231,6 +231,7 @@ namespace UI
                 ds.Tables[0].TableName = "T_baseCIQ_Country";
                 this.dataSetCIQCountry1.Clear();
                 this.dataSetCIQCountry1.Merge(ds);
+                if (mActiveRow != "") bdsCountry.Position = bdsCountry.Find("Country_Name", mActiveRow);
             }
             catch (Exception ex)
             {

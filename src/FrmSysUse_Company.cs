@@ -206,14 +206,15 @@ namespace UI
                     }
                     else
                     {
-                        // On failure the row stays marked deleted in the grid's set, and hidden,
-                        // until the next reload.
+                        // On failure the deletion is undone, so a later update does not send it again.
+                        this.dataSetSysUse_Company1.RejectChanges();
                         MessageBox.Show("删除失败！");
                     }
                 }
             }
             catch (Exception exbtnDelete_ItemClick)
             {
+                this.dataSetSysUse_Company1.RejectChanges();
                 ClientPublic.FrmErrHandle.ErrorLogShow(exbtnDelete_ItemClick);
             }
 

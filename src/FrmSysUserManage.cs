@@ -239,7 +239,7 @@ namespace UI
             for (int i = 0; i < checkedListBoxControl1.ItemCount; i++)
             {
                 string obj = checkedListBoxControl1.GetItemText(i);
-                bool c = !string.IsNullOrEmpty(obj) && list.Contains(obj);
+                bool c = !string.IsNullOrEmpty(obj) && (";" + list + ";").Contains(";" + obj + ";");
                 checkedListBoxControl1.SetItemChecked(i,c );
             }
         }
@@ -389,6 +389,7 @@ namespace UI
                         if (dsOprationCompanyDepartments != null && dsOprationCompanyDepartments.T_sysUserManage.Rows[0].HasErrors)
                         {
                             System.Windows.Forms.MessageBox.Show(dsOprationCompanyDepartments.T_sysUserManage.Rows[0].RowError, "操作提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                            return false;
                         }
                         else
                         {
@@ -1004,7 +1005,7 @@ namespace UI
                 else
                 {
                     popupCustArea.Enabled = false;
-                    (bdsceUsers.Current as System.Data.DataRowView)["OperationArea"] = null;
+                    (bdsceUsers.Current as System.Data.DataRowView)["OperationArea"] = System.DBNull.Value;
                 }
             }
             catch (System.Exception ex)
@@ -2459,7 +2460,7 @@ namespace UI
             // colChange_Pwd_Date1
             // 
             this.colChange_Pwd_Date1.Caption = "密码最后更改时间";
-            this.colChange_Pwd_Date1.DisplayFormat.FormatString = "yyyy-MM-dd hh:mm:ss";
+            this.colChange_Pwd_Date1.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
             this.colChange_Pwd_Date1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colChange_Pwd_Date1.FieldName = "Change_Pwd_Date";
             this.colChange_Pwd_Date1.Name = "colChange_Pwd_Date1";

@@ -817,6 +817,7 @@ namespace UI
                 DataSetSystemPower pdSystemPower = new DataSetSystemPower();
                 DataSetSystemPower dstSaveUserFormPower=new DataSetSystemPower();
                 UserIndex = "";
+                bool blnFailed = false;
                 DataRow[] drrs = dataSetSystemPower.T_sysUserManage.Select("CheckBox=True");
                 foreach (DataRow drr in drrs)
                 {
@@ -830,14 +831,15 @@ namespace UI
                         pdSystemPower = GetCheckPopedom(strUserName);
                         DataSet ds = new DataSet();
                         ds.Merge(pdSystemPower.T_sysUserFormPower);
-                        dstSaveUserFormPower = new WebClientSystemPower().UpdateUserPowerInfo(ds);
+                        dstSaveUserFormPower.Merge(new WebClientSystemPower().UpdateUserPowerInfo(ds));
                     }
-                    catch (Exception)
+                    catch (Exception err)
                     {
-
+                        FrmErrHandle.ErrorLogShow(err);
+                        blnFailed = true;
                     }
                 }
-                if (dstSaveUserFormPower != null && dstSaveUserFormPower.Tables[0].Rows.Count >= 1)
+                if (blnFailed || dstSaveUserFormPower != null && dstSaveUserFormPower.Tables[0].Rows.Count >= 1)
                 {
                     MessageBox.Show("操作失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

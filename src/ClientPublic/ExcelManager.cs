@@ -305,8 +305,7 @@ namespace UI.ClientPublic
         }
 
 		/// <summary>
-		/// Master-only export to a path already chosen by the caller; returns the sheet title, not
-		/// the path.
+		/// Master-only export to a path already chosen by the caller; returns that path.
 		/// </summary>
 		private static string DialogToExcelZN(GridView dataGridView,DataTable datable,string strSheetName,string filename)
 		{
@@ -393,9 +392,7 @@ namespace UI.ClientPublic
 				xlSheet=null;
 				xlBook=null;
 				xlApp=null;
-				// Returns the title passed in, so the public caller receives the title rather than
-				// the full file name.
-				return strSheetName;
+				return filename;
 			}
 		}
         /// <summary>

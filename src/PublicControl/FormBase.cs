@@ -103,7 +103,7 @@ namespace UI.PublicControl {
                     m_ActiveBindSource.EndEdit();        //结束编辑状态
                 }
 
-                if (m_ActiveBindSource == null && m_ActiveDataSet == null) return false;
+                if (m_ActiveDataSet == null) return false;
 
                 DataSet dsChanged = null, dsResult = null;
 
@@ -142,9 +142,10 @@ namespace UI.PublicControl {
                 // stale copies beside it.
                 m_ActiveDataSet.Clear();                              // 清除已有的数据
                 m_ActiveDataSet.Merge(dstResultData);                       //从新合并保存后的数据
-                // Only the first row of the first table is checked. On an error AcceptChanges is
-                // skipped, so the merged rows keep their row states.
-                if (dstResultData.Tables[0].Rows[0].RowError.ToString().Trim() != "")//如果更新过程中出现了错误
+                // Only the first row of the first table is checked (none, e.g. after deletions only,
+                // is no error). On an error AcceptChanges is skipped, so the merged rows keep their
+                // row states.
+                if (dstResultData.Tables[0].Rows.Count > 0 && dstResultData.Tables[0].Rows[0].RowError.ToString().Trim() != "")//如果更新过程中出现了错误
                 {
                     return false;
                 }

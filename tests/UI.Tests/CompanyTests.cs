@@ -50,11 +50,12 @@ namespace UI.Tests
             return Db.Fill(new DataSet(), "t", "SELECT * FROM T_sysUseCompany_Child WHERE Child_Company_Code=@p0", child).Tables[0].Rows.Cast<DataRow>().FirstOrDefault();
         }
 
-        /// <summary>The list is ordered by parent; add, focus-to-load, edit, cancel and delete reach the database with the user's name.</summary>
+        /// <summary>The list is ordered by parent; add, focus-to-load, edit, cancel and delete reach the database with the user's name; a failed delete is not sent again.</summary>
         [Fact]
         public void CompaniesAreListedAddedEditedAndDeleted()
         {
-            Db.Execute("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code='TQA'");
+            Db.Execute("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code IN ('TQA','TQD')");
+            Db.Execute("INSERT INTO T_sysUseCompany_Child (Child_Company_Code, Parent_Company_Code, Company_Name_CH) VALUES ('TQD', 'SZX', '已被删除')");
             CommonData.UserName = "tester";
             UiThread.Answer = DialogResult.Yes;
             FrmSysUse_Company frm = UiThread.Open<FrmSysUse_Company>();
@@ -86,6 +87,10 @@ namespace UI.Tests
             Focus(frm, "TQA");
             Assert.Equal("改名子公司", UiThread.Run(() => Edit(frm, "txtCompany_Name_CH").Text));
 
+            Db.Execute("DELETE FROM T_sysUseCompany_Child WHERE Child_Company_Code='TQD'");
+            Focus(frm, "TQD");
+            Press(frm, "btnDelete");
+            Assert.Equal(2, UiThread.TakeMessages().Count);
             Focus(frm, "TQA");
             Press(frm, "btnDelete");
             Assert.Equal(new[] { "确定删除吗？", "删除成功！" }, UiThread.TakeMessages());

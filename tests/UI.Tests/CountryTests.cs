@@ -45,7 +45,7 @@ namespace UI.Tests
             return (string)Db.Scalar("SELECT Country_Name FROM T_baseCIQ_Country WHERE Country_Code=@p0", code);
         }
 
-        /// <summary>Add, reopen, edit, cancel an edit and delete, each reaching the database through the server.</summary>
+        /// <summary>Add, reopen, edit (the saved row stays current after the reload), cancel an edit and delete, each reaching the database through the server.</summary>
         [Fact]
         public void CountriesAreAddedEditedCancelledAndDeleted()
         {
@@ -69,6 +69,7 @@ namespace UI.Tests
             Type(frm, "ZZT", "改名国");
             Press(frm, "btnSave");
             Assert.Equal("改名国", NameInDb("ZZT"));
+            Assert.Equal("ZZT", UiThread.Run(() => ((DataRowView)UiThread.Field<System.Windows.Forms.BindingSource>(frm, "bdsCountry").Current)["Country_Code"]));
 
             Focus(frm, "ZZT");
             Edit(frm);

@@ -135,7 +135,7 @@ namespace UI.Tests
         }
 
         /// <summary>
-        /// The master-only sheet: title (the file name without folder and extension, which is also what it returns) in B2,
+        /// The master-only sheet (it returns the saved file's path): title (the file name without folder and extension) in B2,
         /// headers in row 4 from column B, rows from row 5; a Boolean column keeps its place but stays empty, DBNull is empty.
         /// </summary>
         [Fact]
@@ -143,7 +143,7 @@ namespace UI.Tests
         {
             GridView view = View(Masters, "Code:编号", "Name", "Paid:已付", "Qty:数量", "Day:日期");
             Tuple<string, int> result = Save(() => ExcelManager.DialogToExcel(view, Masters, "ignored"), "Sales.xls");
-            Assert.Equal("Sales", result.Item1);
+            Assert.Equal(Path.Combine(Dir, "Sales.xls"), result.Item1);
             Assert.Equal(new[] { "\t\t\t\t", "\tSales\t\t\t", "\t\t\t\t", "\t编号\t已付\t数量\t日期",
                 "\tM1\t\t5\t" + Day, "\tM'2\t\t\t", "\tM3\t\t7\t" + Day }, Lines("Sales.xls"));
         }

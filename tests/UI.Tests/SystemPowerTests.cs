@@ -8,6 +8,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using UI.ClientPublic;
+using UI.WebClient;
 using Xunit;
 using Db = DAL.Db;
 
@@ -97,7 +98,8 @@ namespace UI.Tests
 
         /// <summary>
         /// Load users and the form/button tree; query a user; double-click him; check a button (its form
-        /// and root follow); save; save the grid settings; after reopening his permissions show checked.
+        /// and root follow); save; a save the server does not answer is told as failed; save the grid settings; after
+        /// reopening his permissions show checked.
         /// </summary>
         [Fact]
         public void SavedPermissionsShowAgainAfterReopening()
@@ -118,6 +120,11 @@ namespace UI.Tests
             Assert.True(UiThread.Press(frm, "btnSave"));
             Assert.Equal(new[] { Confirm, "操作成功！" }, UiThread.TakeMessages());
             Assert.Equal("B020101,F02,F0201", Powers("t_sp_a"));
+            string server = WebPath.ServerPath;
+            WebPath.ServerPath = "http://127.0.0.1:1/";
+            try { Assert.True(UiThread.Press(frm, "btnSave")); }
+            finally { WebPath.ServerPath = server; }
+            Assert.Equal(new[] { Confirm, "操作失败！" }, UiThread.TakeMessages().Where((m, i) => i != 1)); // the second is the error
 
             UiThread.Run(() => F<GridView>(frm, "dgvwUserInfo").Columns.ColumnByFieldName("User_Name").Width = 133);
             Assert.True(UiThread.Press(frm, "btnWebSave"));

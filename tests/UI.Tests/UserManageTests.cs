@@ -162,7 +162,8 @@ namespace UI.Tests
 
         /// <summary>
         /// The form's refusals (user name, company, employee name, password twice, a sales man's area)
-        /// and the data layer's (an existing user name, its error shown) save nothing; cancel drops the row.
+        /// and the data layer's (an existing user name, its error shown) save nothing; cancel drops the row. A modified
+        /// user that the data layer refuses keeps the form in its edit.
         /// </summary>
         [Fact]
         public void RefusedUsersAreNotSaved()
@@ -218,6 +219,17 @@ namespace UI.Tests
             Assert.True(UiThread.Press(frm, "btnRefresh"));
             Assert.Equal(count, UiThread.Run(() => F<BindingSource>(frm, "bdsceUsers").Count));
             Assert.Empty(UiThread.TakeMessages());
+
+            // another user deletes the user being edited: the error is shown and the edit stays open with what was typed
+            Db.Execute("INSERT INTO T_sysUserManage (User_Name, User_State, UserDelState, Employee_Name, Operation_Company_Code) VALUES ('t_um_gone', 'Y', 'Y', '测试员', 'SZA')");
+            Assert.Equal(1, Select(frm, "t_um_gone", "", 1));
+            Assert.True(UiThread.Press(frm, "btnUpdate"));
+            UiThread.Run(() => F<TextEdit>(frm, "txtPhoto").MaskBox.Text = "12345");
+            Db.Execute("DELETE FROM T_sysUserManage WHERE User_Name = 't_um_gone'");
+            Assert.True(UiThread.Press(frm, "btnSave"));
+            Assert.Single(UiThread.TakeMessages());
+            Assert.Equal("12345", UiThread.Run(() => F<TextEdit>(frm, "txtPhoto").Text));
+            Assert.True(UiThread.Press(frm, "btnCancel"));
             UiThread.Run(() => frm.Close());
         }
 
