@@ -157,8 +157,8 @@ namespace UI
         private DevExpress.XtraEditors.PopupContainerControl popStartPlace;
         private DevExpress.XtraEditors.RadioGroup radioGroup2;
         private DevExpress.XtraTreeList.TreeList treeList3;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn 列名首标Area_Code;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn 列名首标Area_Name;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn colArea_Code;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn colArea_Name;
         private SimpleButton simpleButton5;
         private SimpleButton simpleButton4;
         private TextEdit txtStartPlace;
@@ -292,7 +292,7 @@ namespace UI
             if (!ValidateOperateCompanyCode() & !ValidateUserName() & !ValidateUserCode()) { return false; }
             if (this.txtUserCode.Text.Trim() == "" || this.lpedOprationCompanyCode.Text.Trim() == "" || this.lpedEmployeeCode.Text.Trim() == "") { return false; }
             bdsceUsers.EndEdit();
-            MODEL.DataSetUsers dsOprationCompanyDepartments = null;
+            MODEL.DataSetUsers dsUsers = null;
             System.Data.DataSet updatedSet = null;
             if (this.dstUsers.HasChanges())
             {
@@ -325,10 +325,10 @@ namespace UI
                         }
 
                         WebClientSysUserManage wcSysUserM = new WebClientSysUserManage();
-                        dsOprationCompanyDepartments = wcSysUserM.UpdateSysUserManage(updatedSet);
-                        if (dsOprationCompanyDepartments != null && dsOprationCompanyDepartments.T_sysUserManage.Rows[0].HasErrors)
+                        dsUsers = wcSysUserM.UpdateSysUserManage(updatedSet);
+                        if (dsUsers != null && dsUsers.T_sysUserManage.Rows[0].HasErrors)
                         {
-                            System.Windows.Forms.MessageBox.Show(dsOprationCompanyDepartments.T_sysUserManage.Rows[0].RowError, "操作提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                            System.Windows.Forms.MessageBox.Show(dsUsers.T_sysUserManage.Rows[0].RowError, "操作提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             txtUserCode.Focus();
                             return false;
                         }
@@ -385,10 +385,10 @@ namespace UI
                         }
 
                         WebClientSysUserManage wcSysUserM = new WebClientSysUserManage();
-                        dsOprationCompanyDepartments = wcSysUserM.UpdateSysUserManage(updatedSet);
-                        if (dsOprationCompanyDepartments != null && dsOprationCompanyDepartments.T_sysUserManage.Rows[0].HasErrors)
+                        dsUsers = wcSysUserM.UpdateSysUserManage(updatedSet);
+                        if (dsUsers != null && dsUsers.T_sysUserManage.Rows[0].HasErrors)
                         {
-                            System.Windows.Forms.MessageBox.Show(dsOprationCompanyDepartments.T_sysUserManage.Rows[0].RowError, "操作提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                            System.Windows.Forms.MessageBox.Show(dsUsers.T_sysUserManage.Rows[0].RowError, "操作提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             return false;
                         }
                         else
@@ -775,8 +775,8 @@ namespace UI
                 this.mActiveOprationCompanyCode = System.Convert.ToString(((System.Data.DataRowView)this.bdUseCompanyChild.Current)["Child_Company_Code"]);
             }
             this.dstUseCompanyChild.Clear();
-            WebClientSysUserManage wciSysUseCharge = new WebClientSysUserManage();
-            this.dstUseCompanyChild.Merge(wciSysUseCharge.SelectUseCompanyChild());
+            WebClientSysUserManage wciSysUser = new WebClientSysUserManage();
+            this.dstUseCompanyChild.Merge(wciSysUser.SelectUseCompanyChild());
             if (bdUseCompanyChild.Current != null)
             {
                 if (this.mActiveOprationCompanyCode != null)
@@ -791,11 +791,11 @@ namespace UI
         {
             try
             {
-                MODEL.PublicControl.SelectPaginationParameter PaginationParameterParameter = new MODEL.PublicControl.SelectPaginationParameter();
-                PaginationParameterParameter.IsNotPagination = true;
+                MODEL.PublicControl.SelectPaginationParameter PaginationParameter = new MODEL.PublicControl.SelectPaginationParameter();
+                PaginationParameter.IsNotPagination = true;
                 dataSetSysUserDept1.Clear();
                 WebClientSysUserManage wciSysUser = new WebClientSysUserManage();
-                dataSetSysUserDept1.Merge(wciSysUser.SelectSysUserDept(PaginationParameterParameter));
+                dataSetSysUserDept1.Merge(wciSysUser.SelectSysUserDept(PaginationParameter));
             }
             catch (System.Exception ex)
             {
@@ -1202,8 +1202,8 @@ namespace UI
             this.popStartPlace = new DevExpress.XtraEditors.PopupContainerControl();
             this.radioGroup2 = new DevExpress.XtraEditors.RadioGroup();
             this.treeList3 = new DevExpress.XtraTreeList.TreeList();
-            this.列名首标Area_Code = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.列名首标Area_Name = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.colArea_Code = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.colArea_Name = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.bdsTransferPlace = new System.Windows.Forms.BindingSource(this.components);
             this.dataSetbaseAttem_Area1 = new UI.MODEL.DataSetbaseAttem_Area();
             this.simpleButton5 = new DevExpress.XtraEditors.SimpleButton();
@@ -1724,8 +1724,8 @@ namespace UI
             // treeList3
             // 
             this.treeList3.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
-            this.列名首标Area_Code,
-            this.列名首标Area_Name});
+            this.colArea_Code,
+            this.colArea_Name});
             this.treeList3.DataSource = this.bdsTransferPlace;
             this.treeList3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.treeList3.KeyFieldName = "RowID";
@@ -1736,25 +1736,25 @@ namespace UI
             this.treeList3.TabIndex = 5;
             this.treeList3.DoubleClick += new System.EventHandler(this.treeList3_DoubleClick);
             // 
-            // 列名首标Area_Code
+            // colArea_Code
             // 
-            this.列名首标Area_Code.Caption = "区域简写";
-            this.列名首标Area_Code.FieldName = "Area_Code";
-            this.列名首标Area_Code.Name = "列名首标Area_Code";
-            this.列名首标Area_Code.OptionsColumn.AllowEdit = false;
-            this.列名首标Area_Code.Visible = true;
-            this.列名首标Area_Code.VisibleIndex = 0;
-            this.列名首标Area_Code.Width = 21;
+            this.colArea_Code.Caption = "区域简写";
+            this.colArea_Code.FieldName = "Area_Code";
+            this.colArea_Code.Name = "colArea_Code";
+            this.colArea_Code.OptionsColumn.AllowEdit = false;
+            this.colArea_Code.Visible = true;
+            this.colArea_Code.VisibleIndex = 0;
+            this.colArea_Code.Width = 21;
             // 
-            // 列名首标Area_Name
+            // colArea_Name
             // 
-            this.列名首标Area_Name.Caption = "区域名称";
-            this.列名首标Area_Name.FieldName = "Area_Name";
-            this.列名首标Area_Name.Name = "列名首标Area_Name";
-            this.列名首标Area_Name.OptionsColumn.AllowEdit = false;
-            this.列名首标Area_Name.Visible = true;
-            this.列名首标Area_Name.VisibleIndex = 1;
-            this.列名首标Area_Name.Width = 22;
+            this.colArea_Name.Caption = "区域名称";
+            this.colArea_Name.FieldName = "Area_Name";
+            this.colArea_Name.Name = "colArea_Name";
+            this.colArea_Name.OptionsColumn.AllowEdit = false;
+            this.colArea_Name.Visible = true;
+            this.colArea_Name.VisibleIndex = 1;
+            this.colArea_Name.Width = 22;
             // 
             // bdsTransferPlace
             // 

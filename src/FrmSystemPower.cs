@@ -857,10 +857,10 @@ namespace UI
         public int IsorNo()
         {
             string username = User_Name();
-            int aa =0;
+            int result =0;
             if (username ==""||username ==null)
             {
-                aa = 0;
+                result = 0;
             }
             else
             {
@@ -868,14 +868,14 @@ namespace UI
                 if (DialogResult.Cancel == (MessageBox.Show("确认保存信息？系统会先删除已有的权限再重新增加勾选的权限。", "提示",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk)))
                 {
-                    aa =1;
+                    result =1;
                 }
                 else
                 {
-                    aa = 2;
+                    result = 2;
                 }
             }
-            return aa;
+            return result;
         }
 
         public string User_Name()

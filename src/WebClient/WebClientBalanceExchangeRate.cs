@@ -13,8 +13,8 @@ namespace UI.WebClient
         {
             if (ClientPublic.CommonData.islocal)
             {
-                DAL.DALBalanceExchangeRate Inoutstoragedal = new DAL.DALBalanceExchangeRate();
-                DataSet ds = Inoutstoragedal.SelectCurrencyType();
+                DAL.DALBalanceExchangeRate DALBalanceExchangeRate = new DAL.DALBalanceExchangeRate();
+                DataSet ds = DALBalanceExchangeRate.SelectCurrencyType();
                 
                 return ds;
             }
@@ -28,8 +28,8 @@ namespace UI.WebClient
         {
             if (ClientPublic.CommonData.islocal)
             {
-                DAL.DALBalanceExchangeRate Inoutstoragedal = new DAL.DALBalanceExchangeRate();
-                DataSet ds = Inoutstoragedal.SelectExchangeRate(sql);
+                DAL.DALBalanceExchangeRate DALBalanceExchangeRate = new DAL.DALBalanceExchangeRate();
+                DataSet ds = DALBalanceExchangeRate.SelectExchangeRate(sql);
 
                 return ds;
             }
@@ -43,8 +43,8 @@ namespace UI.WebClient
         {
             if (ClientPublic.CommonData.islocal)
             {
-                DAL.DALBalanceExchangeRate Inoutstoragedal = new DAL.DALBalanceExchangeRate();
-                DataSet dsresult = Inoutstoragedal.UpdateExchangeRate(ds);
+                DAL.DALBalanceExchangeRate DALBalanceExchangeRate = new DAL.DALBalanceExchangeRate();
+                DataSet dsresult = DALBalanceExchangeRate.UpdateExchangeRate(ds);
 
                 return dsresult;
             }

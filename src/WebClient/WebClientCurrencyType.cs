@@ -24,8 +24,8 @@ namespace UI.WebClient
         {
             if (UI.ClientPublic.CommonData.islocal)
             {
-                DALBalanceExchangeRate DALCurrencyType = new DALBalanceExchangeRate();
-                return DALCurrencyType.SelectCurrencyType();
+                DALBalanceExchangeRate DALBalanceExchangeRate = new DALBalanceExchangeRate();
+                return DALBalanceExchangeRate.SelectCurrencyType();
             }
             else
             {
