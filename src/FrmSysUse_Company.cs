@@ -59,13 +59,12 @@ namespace UI
 
                 this.txtFavourFreeNo.Enabled = false;
 
-                DataSet newDs = new DataSet();
                 string sqlText =
                     "SELECT * FROM T_sysUseCompany_Child " +
                     "ORDER BY Parent_Company_Code ";
 
 
-                newDs = this.webpublic.GetDataSetbysql(sqlText);
+                DataSet newDs = this.webpublic.GetDataSetbysql(sqlText);
                 // Without this Clear, Merge would combine the fetched rows with the ones already
                 // held.
                 this.dataSetSysUse_Company1.Clear();
@@ -74,9 +73,8 @@ namespace UI
                 newDs.Tables[0].TableName = "T_sysUseCompany_Child";
                 this.dataSetSysUse_Company1.Merge(newDs);
 
-                DataSet bindingDs = new DataSet();
                 string strSql = "SELECT * FROM T_sysUseCompany_Child ORDER BY Parent_Company_Code";
-                bindingDs = this.webpublic.GetDataSetbysql(strSql);
+                DataSet bindingDs = this.webpublic.GetDataSetbysql(strSql);
                 this.dataSetSysUse_Company2.Clear();
                 bindingDs.Tables[0].TableName = "T_sysUseCompany_Child";
                 this.dataSetSysUse_Company2.Merge(bindingDs);
@@ -247,9 +245,8 @@ namespace UI
             try
             {
                 string sqlText = "SELECT * FROM T_sysUseCompany_Child ORDER BY Parent_Company_Code ";
-                DataSet newDs = new DataSet();
 
-                newDs = this.webpublic.GetDataSetbysql(sqlText);
+                DataSet newDs = this.webpublic.GetDataSetbysql(sqlText);
                 this.dataSetSysUse_Company1.Clear();
                 newDs.Tables[0].TableName = "T_sysUseCompany_Child";
                 this.dataSetSysUse_Company1.Merge(newDs);
@@ -392,8 +389,7 @@ namespace UI
                 string companyCode = drSysUse["Child_Company_Code"].ToString();
                 // Doubling single quotes keeps a code that contains one inside the string literal.
                 string sqlText = string.Format("SELECT * FROM T_sysUseCompany_Child WHERE Child_Company_Code = '{0}'", companyCode.Replace("'", "''"));
-                DataSet newDs = new DataSet();
-                newDs = this.webpublic.GetDataSetbysql(sqlText);
+                DataSet newDs = this.webpublic.GetDataSetbysql(sqlText);
                 this.dataSetSysUse_Company2.Clear();
                 newDs.Tables[0].TableName = "T_sysUseCompany_Child";
                 this.dataSetSysUse_Company2.Merge(newDs);

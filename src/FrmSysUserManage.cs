@@ -318,8 +318,7 @@ namespace UI
                     {
                         for (int i = 0; i < updatedSet.Tables[0].Rows.Count; i++)
                         {
-                            string employeeCode = "";
-                            employeeCode = txtUserCode.EditValue.ToString();
+                            string employeeCode = txtUserCode.EditValue.ToString();
                             updatedSet.Tables[0].Rows[i]["Employee_Code"] = employeeCode;
                             updatedSet.Tables[0].Rows[i]["Recorder"] = CommonData.UserName;
                         }
@@ -619,19 +618,19 @@ namespace UI
             {
                 if (ctrl is DevExpress.XtraEditors.TextEdit)
                 {
-                    ((DevExpress.XtraEditors.TextEdit)ctrl).Enabled = true;
+                    ctrl.Enabled = true;
                 }
                 else if (ctrl is DevExpress.XtraEditors.ComboBoxEdit)
                 {
-                    ((DevExpress.XtraEditors.ComboBoxEdit)ctrl).Enabled = true;
+                    ctrl.Enabled = true;
                 }
                 else if (ctrl is DevExpress.XtraEditors.SpinEdit)
                 {
-                    ((DevExpress.XtraEditors.SpinEdit)ctrl).Enabled = true;
+                    ctrl.Enabled = true;
                 }
                 else if (ctrl is DevExpress.XtraEditors.DateEdit)
                 {
-                    ((DevExpress.XtraEditors.DateEdit)ctrl).Enabled = true;
+                    ctrl.Enabled = true;
                 }
             }
         }
@@ -977,19 +976,19 @@ namespace UI
             {
                 if (ctrl is DevExpress.XtraEditors.TextEdit)
                 {
-                    ((DevExpress.XtraEditors.TextEdit)ctrl).Enabled = false;
+                    ctrl.Enabled = false;
                 }
                 else if (ctrl is DevExpress.XtraEditors.ComboBoxEdit)
                 {
-                    ((DevExpress.XtraEditors.ComboBoxEdit)ctrl).Enabled = false;
+                    ctrl.Enabled = false;
                 }
                 else if (ctrl is DevExpress.XtraEditors.SpinEdit)
                 {
-                    ((DevExpress.XtraEditors.SpinEdit)ctrl).Enabled = false;
+                    ctrl.Enabled = false;
                 }
                 else if (ctrl is DevExpress.XtraEditors.DateEdit)
                 {
-                    ((DevExpress.XtraEditors.DateEdit)ctrl).Enabled = false;
+                    ctrl.Enabled = false;
                 }
             }
         }
@@ -1075,14 +1074,13 @@ namespace UI
         {
             try
             {
-                System.Data.DataSet ds = new System.Data.DataSet();
                 string sql = @"SELECT * FROM T_baseAttem_Area WHERE 1=1 ";
                 switch (radioGroup2.SelectedIndex)
                 {
                     case 0: sql += " and Area_Code like '%" + txtStartPlace.Text.Trim().Replace("'", "''") + "%'"; break;
                     case 1: sql += " and Area_Name like '%" + txtStartPlace.Text.Trim().Replace("'", "''") + "%'"; break;
                 }
-                ds = webpublic.GetDataSetbysql(sql);
+                System.Data.DataSet ds = webpublic.GetDataSetbysql(sql);
                 dataSetbaseAttem_Area1.Clear();
                 ds.Tables[0].TableName = "T_baseAttem_Area";
                 dataSetbaseAttem_Area1.Merge(ds);

@@ -1039,7 +1039,7 @@ namespace UI
         private void SetPopedomChecked(TreeNode tNodes)
         {
             DataRow[] drr = dstUserFormPower.Tables["T_sysUserFormPower"].Select(string.Format("Form_Name ='{0}'",
-                tNodes.Text.ToString().Trim()));
+                tNodes.Text.Trim()));
             if (drr.Length > 0)
                 tNodes.Checked = true;
             else
@@ -1056,12 +1056,10 @@ namespace UI
         private void SetPopedomChecked(TreeNodeCollection tNodes, string parentID)
         {
             DataView dvFirst = new DataView();
-            DataView dv = new DataView();
-            DataView dvs = new DataView();
             foreach (TreeNode tnd in tNodes)
             {
                 dvFirst.Table = dstUserFormPower.Tables["T_sysUserFormPower"];
-                dvFirst.RowFilter = "Form_Name ='" + tnd.Text.ToString().Trim() + "'";
+                dvFirst.RowFilter = "Form_Name ='" + tnd.Text.Trim() + "'";
                 if (dvFirst.Count > 0)
                 {
                     tnd.Checked = true;

@@ -1,5 +1,4 @@
 using System;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using System.Data;
@@ -34,7 +33,6 @@ namespace UI.ClientPublic
             if (StrStream.FileName == "") return "";
             try
             {
-                XlsExportOptions printOps = new XlsExportOptions();
                 dataGridView.ExportToXls(StrStream.FileName);
                 return StrStream.FileName;
             }
@@ -60,7 +58,6 @@ namespace UI.ClientPublic
 			    sotfile.FileName="";
 			    sotfile.InitialDirectory=Application.StartupPath +@"\";
 			    sotfile.Filter="Excel文件 (*.xls)|*.xls";
-			    DateTime dtNow = DateTime.Now;
 			    sotfile.FileName = strSheetName ;
 			    DialogResult result= sotfile.ShowDialog();
 			    if(result!=DialogResult.OK)
@@ -71,7 +68,7 @@ namespace UI.ClientPublic
 			    {
 				    try
 				    {
-					    ((GridView)dataGridView).ExportToXls(sotfile.FileName);
+					    dataGridView.ExportToXls(sotfile.FileName);
 					    return sotfile.FileName;
 				    }
 				    catch

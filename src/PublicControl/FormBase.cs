@@ -145,7 +145,7 @@ namespace UI.PublicControl {
                 // Only the first row of the first table is checked (none, e.g. after deletions only,
                 // is no error). On an error AcceptChanges is skipped, so the merged rows keep their
                 // row states.
-                if (dstResultData.Tables[0].Rows.Count > 0 && dstResultData.Tables[0].Rows[0].RowError.ToString().Trim() != "")//如果更新过程中出现了错误
+                if (dstResultData.Tables[0].Rows.Count > 0 && dstResultData.Tables[0].Rows[0].RowError.Trim() != "")//如果更新过程中出现了错误
                 {
                     return false;
                 }

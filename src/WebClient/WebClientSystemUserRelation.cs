@@ -21,11 +21,11 @@ namespace UI.WebClient
         {
             if (UI.ClientPublic.CommonData.islocal)
             {
-                return new DAL.DALSystemUserRelation().SelectSystemUser(sql) as System.Data.DataSet;
+                return new DAL.DALSystemUserRelation().SelectSystemUser(sql);
             }
             else
             {
-                return this.BaseService.SelectSystemUser(sql) as System.Data.DataSet;
+                return this.BaseService.SelectSystemUser(sql);
             }
         }
 
@@ -38,11 +38,11 @@ namespace UI.WebClient
         {
             if (UI.ClientPublic.CommonData.islocal)
             {
-                return new DAL.DALSystemUserRelation().SelectUserRelation_New(sql) as System.Data.DataSet;
+                return new DAL.DALSystemUserRelation().SelectUserRelation_New(sql);
             }
             else
             {
-                return this.BaseService.SelectUserRelation_New(sql) as System.Data.DataSet;
+                return this.BaseService.SelectUserRelation_New(sql);
             }
         }
 

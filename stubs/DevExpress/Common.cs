@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (Utils, Data, XtraPrinting, LookAndFeel, XtraForm): the small value types and
+// Stand-in for DevExpress (Utils, Data, LookAndFeel, XtraForm): the small value types and
 // settings holders the client's designers assign. Written from the client's callers only.
 using System;
 using System.ComponentModel;
@@ -49,12 +49,6 @@ namespace DevExpress.Utils
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-}
-
-namespace DevExpress.XtraPrinting
-{
-    /// <summary>Options of GridView.ExportToXls; the stand-in's export has none.</summary>
-    public class XlsExportOptions { }
 }
 
 namespace DevExpress.LookAndFeel

@@ -617,8 +617,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             LayoutChanged();
         }
 
-        public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) { ExportToXls(filePath); }
-
         /// <summary>Writes the visible columns' captions, then one line per row, tab-separated (UTF-8).</summary>
         public void ExportToXls(string filePath)
         {
