@@ -13,7 +13,7 @@ using Xunit;
 
 namespace UI.Tests
 {
-    /// <summary>Jobs 6 and 7: ExcelManager's exports (the user names the file in the save dialog) and DGviewSave.InitDGView.</summary>
+    /// <summary>ExcelManager's exports (the user names the file in the save dialog) and DGviewSave.InitDGView.</summary>
     public class ExcelTests
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "exceltests-" + Guid.NewGuid().ToString("N"));

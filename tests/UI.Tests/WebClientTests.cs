@@ -9,7 +9,7 @@ using Db = DAL.Db;
 
 namespace UI.Tests
 {
-    /// <summary>Jobs 8 and 9: the WebClient classes and WebClientPublic, through the server stand-in (islocal false) and the DAL (islocal true).</summary>
+    /// <summary>The WebClient classes and WebClientPublic, through the server stand-in (islocal false) and the DAL (islocal true).</summary>
     public class WebClientTests
     {
         /// <summary>A code no other test uses (codes are at most 20 characters).</summary>
